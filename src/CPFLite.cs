@@ -12,6 +12,9 @@ using System.Text;
 
 namespace CPFLite
 {
+	public delegate void DelegateAddString(String[] contents);
+	public delegate void DelegateThreadFinished();
+
 	/// <summary>
 	/// Summary description for CPFLite.
 	/// </summary>
@@ -314,6 +317,7 @@ namespace CPFLite
 			//New Excel instance
 			exDump = new ExcelDump();
 			bExcelRunning = true;
+			PowerEffEnabler();
 		}
 
 		private void PowerEffEnabler()
