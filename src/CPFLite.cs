@@ -483,10 +483,21 @@ namespace CPFLite
 			OpenPort();
 			bStopThread = false;
 			// With DSR low the read loop is skipped and the thread goes straight to closing the
-			// port and reporting back to the form.
-			if(ss.Dsr)
-				ReadConvert();
-			ClosePort();
+			// port and reporting back to the form. A frame that is not numbers ends the reader the
+			// same way.
+			try
+			{
+				if(ss.Dsr)
+					ReadConvert();
+			}
+			catch(FormatException)
+			{
+			}
+			finally
+			{
+				ClosePort();
+				m_EventStopped.Set();
+			}
 			// Runs on the UI thread so the button returns to "Start Log" even when the loop never
 			// started.
 			m_form.Invoke(m_form.m_DelegateThreadFinished);
@@ -517,9 +528,11 @@ namespace CPFLite
 				
 				// The logger frame is taken as 32 bytes ending in a line feed at index 31; reads
 				// repeat until the last byte is 0x0A, so a short or misaligned read is discarded
-				// rather than parsed.
+				// rather than parsed. The stop flag ends the reader while it waits.
 				while (line[31] != 0x0A) 
 				{
+					if(bStopThread)
+						return;
 					ss.Read(line, 0, 32);
 				}
 				// Fixed field layout: a 10-character timestamp at 0, then four 4-digit counts at
@@ -561,8 +574,8 @@ namespace CPFLite
 
 				//decide to stop thread
 				m_form.Invoke(m_form.m_DelegateAddString, new Object[] {sRet});
-				// The stop event is polled once per frame, so stopping takes effect only after the
-				// current frame completes and is displayed.
+				// The stop event is polled once per frame, after it is displayed; while a frame is
+				// awaited, the stop flag ends the reader instead.
 				if(m_EventStop.WaitOne(0, true))
 				{
 					// Close port

@@ -86,6 +86,42 @@ namespace CPFLite.Tests
 		}
 
 		[Fact]
+		public void ReaderEndsOnStopAndOnAFrameThatIsNotNumbers()
+		{
+			((ComboBox)Find("cbComPort")).SelectedIndex = 2;
+			try
+			{
+				// One byte off, no read ends in a line feed at byte 31; the stop flag still ends the reader.
+				File.WriteAllText("COM3", "x12:34:56.7 2048 4095 1000 3000\r\n");
+				Thread reader = new Thread(new ReaderThread(new ManualResetEvent(false), new ManualResetEvent(false), form).Run);
+				reader.IsBackground = true;
+				reader.Start();
+				for(int i = 0; i < 300 && !reader.Join(10); i++)
+				{
+					if(i >= 20)
+						ReaderThread.bStopThread = true;
+					Application.DoEvents();
+				}
+				Assert.False(reader.IsAlive);
+
+				File.WriteAllText("COM3", "12:34:56.7 2048 40x5 1000 3000\r\n");
+				Button log = (Button)Find("button1");
+				log.PerformClick();
+				for(int i = 0; i < 300 && log.Text != "Start Log"; i++)
+				{
+					Thread.Sleep(10);
+					Application.DoEvents();
+				}
+				Assert.Equal("Start Log", log.Text);
+				Assert.False(ReaderThread.ss.Dsr);
+			}
+			finally
+			{
+				File.Delete("COM3");
+			}
+		}
+
+		[Fact]
 		public void ExcelRowsFollowThePowersShown()
 		{
 			StringWriter sheet = new StringWriter();
