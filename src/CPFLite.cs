@@ -544,10 +544,10 @@ namespace CPFLite
 				double V4 = Convert.ToDouble(enc.GetString(line, 26, 4));
 				// Counts are 12-bit, 0 to 4095, scaled to the reference voltage: with dVref 5.0, a
 				// count of 2048 gives 2048*5/4095, about 2.501 V.
-				V1 = (double)(V1*dVref)/4095.0;
-				V2 = (double)(V2*dVref)/4095.0;
-				V3 = (double)(V3*dVref)/4095.0;
-				V4 = (double)(V4*dVref)/4095.0;
+				V1 = V1*dVref/4095.0;
+				V2 = V2*dVref/4095.0;
+				V3 = V3*dVref/4095.0;
+				V4 = V4*dVref/4095.0;
 			
 				// Divisors apply only while their box is ticked; a divisor of zero yields infinity
 				// or NaN rather than an exception, since this is double division.
@@ -563,10 +563,10 @@ namespace CPFLite
 
 				// Input power is channel 1 times channel 2 and output power channel 3 times
 				// channel 4; with V1 12, V2 2, V3 5, V4 4, P1 is 24, P2 is 20 and eff is 83.33.
-				double P1 = (double)(V1 * V2);
-				double P2 = (double)(V3 * V4);
+				double P1 = V1 * V2;
+				double P2 = V3 * V4;
 				// When P1 is zero the efficiency becomes infinity or NaN rather than throwing.
-				double eff = (double)((P2/P1)*100.0);
+				double eff = (P2/P1)*100.0;
 
 				sRet[5] = Math.Round(P1, 3).ToString();
 				sRet[6] = Math.Round(P2, 3).ToString();
