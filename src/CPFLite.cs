@@ -578,10 +578,7 @@ namespace CPFLite
 				// awaited, the stop flag ends the reader instead.
 				if(m_EventStop.WaitOne(0, true))
 				{
-					// Close port
-					ClosePort();
-					// Set event to indicate that we had to stop
-					m_EventStopped.Set();
+					// Run closes the port and sets the stopped event on the way out.
 					return;
 				}
 			}
